@@ -26,8 +26,8 @@ app.MapGet("/", (HttpContext ctx, IConfiguration config) =>
         return Results.Text("Auth missing");
 
     // Rendering the sample data shows that PDF generation itself works.
-    var stream = BollettinoPA.Create(BollettinoPAData.GetExample());
-    return Results.Bytes(stream, "application/pdf");
+    var pdf = BollettinoPA.Create(BollettinoPAData.GetExample());
+    return Results.Bytes(pdf, "application/pdf");
 });
 
 //Definisco la funzione che risponde ai caller
@@ -37,8 +37,8 @@ app.MapPost("/", (HttpContext ctx, IConfiguration config, BollettinoPAData data)
     if (!ctx.Request.Headers.Authorization.Equals(auth))
         return Results.Text("Auth missing");
 
-    var stream = BollettinoPA.Create(data);
-    return Results.Bytes(stream, "application/pdf");
+    var pdf = BollettinoPA.Create(data);
+    return Results.Bytes(pdf, "application/pdf");
 });
 
 app.UseForwardedHeaders();
